@@ -16,7 +16,7 @@ namespace PCIe1532_NET
 		public static extern short i_PCIe1532_CloseBoard(IntPtr h_DeviceHandle);
 		
 		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-		public delegate void InterruptFunctionEventHandler(IntPtr handle, uint fifoStatus, uint source, uint mask, uint size, uint[] args);
+		public delegate void InterruptFunctionEventHandler(IntPtr handle, uint fifoStatus, uint source, uint mask, uint size, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] uint[] args);
 	
 		[DllImport(@"PCIe1532.dll", CallingConvention = CallingConvention.StdCall)]
 		public static extern short i_PCIe1532_SetBoardIntRoutine(IntPtr h_DeviceHandle, [MarshalAs(UnmanagedType.FunctionPtr)]InterruptFunctionEventHandler interruptFunction);
