@@ -1,7 +1,7 @@
 /*
  * Stand-in for the PCIe-1532 board's driver PCIe1532.dll, which these machines lack.
  * It is not the maker's driver: a plain simulation of one board, written from the DllImport
- * declarations in 002_PCIe1532net/src/PCIe1532_net/PCIe1532.cs and built as libPCIe1532.so.
+ * declarations in PCIe1532_NET/PCIe1532.cs and built as libPCIe1532.so.
  * - PCIE1532_STUB_BOARDS=0 simulates a machine without the board.
  * - PCIE1532_STUB_OUTPUT_FAULT (a number, default 0) names the faulty digital outputs.
  * The 16 outputs are wired back to the 16 inputs. The counter, timers and watchdog have no
