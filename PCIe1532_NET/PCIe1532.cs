@@ -204,7 +204,7 @@ namespace PCIe1532_NET
 			{
 				return -1;
 			}
-			return (int)nbBoard;
+			return nbBoard;
 		}
 
 		/*
@@ -315,8 +315,7 @@ namespace PCIe1532_NET
 		 */
 		public int Set16DigitalOutputsOn(uint value)
         {
-            ushort values = (ushort)value;
-			return DllImport.i_PCIe1532_Set16DigitalOutputsOn(handle, values);
+			return DllImport.i_PCIe1532_Set16DigitalOutputsOn(handle, (ushort)value);
 		}
 
 		/*
@@ -326,8 +325,7 @@ namespace PCIe1532_NET
 		 */
 		public int Set16DigitalOutputsOff(uint value)
         {
-            ushort values = (ushort)value;
-			return DllImport.i_PCIe1532_Set16DigitalOutputsOff(handle, values);
+			return DllImport.i_PCIe1532_Set16DigitalOutputsOff(handle, (ushort)value);
 		}
 
 		/*
@@ -350,8 +348,7 @@ namespace PCIe1532_NET
 		 */
 		public int SetAllDigitalOutputs(uint value)
         {
-            ushort values = (ushort)value;
-			return DllImport.i_PCIe1532_SetAllDigitalOutputs(handle, values);
+			return DllImport.i_PCIe1532_SetAllDigitalOutputs(handle, (ushort)value);
 		}
 
 		/*

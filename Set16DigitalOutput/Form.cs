@@ -55,7 +55,7 @@ namespace Set16DigitalOutput
 
         void UpdateOutputValues()
         {
-            uint outputValues = new uint();
+            uint outputValues = 0;
             int error;
 
             if ((error = board.Get16DigitalOutputsStatus(ref outputValues)) != 0)
