@@ -67,7 +67,7 @@ namespace PCIe1532_NET
 		public static extern short i_PCIe1532_Read16DigitalInputs(IntPtr h_DeviceHandle, ref UInt16 pw_Value);
 		
 		[DllImport(@"PCIe1532.dll", CallingConvention = CallingConvention.StdCall)]
-		public static extern short i_PCIe1532_SetDigitalOutputMemoryOn(IntPtr ph_DeviceHandle);
+		public static extern short i_PCIe1532_SetDigitalOutputMemoryOn(IntPtr h_DeviceHandle);
 		
 		[DllImport(@"PCIe1532.dll", CallingConvention = CallingConvention.StdCall)]
 		public static extern short i_PCIe1532_SetDigitalOutputMemoryOff(IntPtr h_DeviceHandle);
@@ -79,16 +79,16 @@ namespace PCIe1532_NET
 		public static extern short i_PCIe1532_Set1DigitalOutputOff(IntPtr h_DeviceHandle, byte b_Channel);
 		
 		[DllImport(@"PCIe1532.dll", CallingConvention = CallingConvention.StdCall)]
-		public static extern short i_PCIe1532_Set4DigitalOutputsOn(IntPtr h_DeviceHandle, byte b_Port, byte b_Channel);
+		public static extern short i_PCIe1532_Set4DigitalOutputsOn(IntPtr h_DeviceHandle, byte b_Port, byte b_Value);
 		
 		[DllImport(@"PCIe1532.dll", CallingConvention = CallingConvention.StdCall)]
-		public static extern short i_PCIe1532_Set4DigitalOutputsOff(IntPtr h_DeviceHandle, byte b_Port, byte b_Channel);
+		public static extern short i_PCIe1532_Set4DigitalOutputsOff(IntPtr h_DeviceHandle, byte b_Port, byte b_Value);
 		
 		[DllImport(@"PCIe1532.dll", CallingConvention = CallingConvention.StdCall)]
-		public static extern short i_PCIe1532_Set8DigitalOutputsOn(IntPtr h_DeviceHandle, byte b_Port, byte b_Channel);
+		public static extern short i_PCIe1532_Set8DigitalOutputsOn(IntPtr h_DeviceHandle, byte b_Port, byte b_Value);
 		
 		[DllImport(@"PCIe1532.dll", CallingConvention = CallingConvention.StdCall)]
-		public static extern short i_PCIe1532_Set8DigitalOutputsOff(IntPtr h_DeviceHandle, byte b_Port, byte b_Channel);
+		public static extern short i_PCIe1532_Set8DigitalOutputsOff(IntPtr h_DeviceHandle, byte b_Port, byte b_Value);
 		
 		[DllImport(@"PCIe1532.dll", CallingConvention = CallingConvention.StdCall)]
 		public static extern short i_PCIe1532_Set16DigitalOutputsOn(IntPtr h_DeviceHandle, UInt16 w_Value);

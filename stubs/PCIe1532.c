@@ -297,24 +297,24 @@ int16_t i_PCIe1532_Set1DigitalOutputOff(void *h, uint8_t b_Channel)
 	return b_Channel > 15 ? PCIE1532_ERR_RANGE : outputs_off(h, (uint16_t)(1u << b_Channel));
 }
 
-int16_t i_PCIe1532_Set4DigitalOutputsOn(void *h, uint8_t b_Port, uint8_t b_Channel)
+int16_t i_PCIe1532_Set4DigitalOutputsOn(void *h, uint8_t b_Port, uint8_t b_Value)
 {
-	return b_Port > 3 ? PCIE1532_ERR_RANGE : outputs_on(h, (uint16_t)((b_Channel & 0xFu) << (b_Port * 4)));
+	return b_Port > 3 ? PCIE1532_ERR_RANGE : outputs_on(h, (uint16_t)((b_Value & 0xFu) << (b_Port * 4)));
 }
 
-int16_t i_PCIe1532_Set4DigitalOutputsOff(void *h, uint8_t b_Port, uint8_t b_Channel)
+int16_t i_PCIe1532_Set4DigitalOutputsOff(void *h, uint8_t b_Port, uint8_t b_Value)
 {
-	return b_Port > 3 ? PCIE1532_ERR_RANGE : outputs_off(h, (uint16_t)((b_Channel & 0xFu) << (b_Port * 4)));
+	return b_Port > 3 ? PCIE1532_ERR_RANGE : outputs_off(h, (uint16_t)((b_Value & 0xFu) << (b_Port * 4)));
 }
 
-int16_t i_PCIe1532_Set8DigitalOutputsOn(void *h, uint8_t b_Port, uint8_t b_Channel)
+int16_t i_PCIe1532_Set8DigitalOutputsOn(void *h, uint8_t b_Port, uint8_t b_Value)
 {
-	return b_Port > 1 ? PCIE1532_ERR_RANGE : outputs_on(h, (uint16_t)((uint32_t)b_Channel << (b_Port * 8)));
+	return b_Port > 1 ? PCIE1532_ERR_RANGE : outputs_on(h, (uint16_t)((uint32_t)b_Value << (b_Port * 8)));
 }
 
-int16_t i_PCIe1532_Set8DigitalOutputsOff(void *h, uint8_t b_Port, uint8_t b_Channel)
+int16_t i_PCIe1532_Set8DigitalOutputsOff(void *h, uint8_t b_Port, uint8_t b_Value)
 {
-	return b_Port > 1 ? PCIE1532_ERR_RANGE : outputs_off(h, (uint16_t)((uint32_t)b_Channel << (b_Port * 8)));
+	return b_Port > 1 ? PCIE1532_ERR_RANGE : outputs_off(h, (uint16_t)((uint32_t)b_Value << (b_Port * 8)));
 }
 
 int16_t i_PCIe1532_Set16DigitalOutputsOn(void *h, uint16_t w_Value)
